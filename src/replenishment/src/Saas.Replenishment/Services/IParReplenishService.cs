@@ -1,0 +1,9 @@
+namespace Saas.Replenishment.Services
+{
+    /// <summary>
+    /// par补全服务接口
+    /// </summary>
+    public interface IParReplenishService : IReplenish
+    {
+    }
+}
