@@ -11,17 +11,15 @@ using Saas.Replenishment.Services;
 using var bootstrapper = AbpBootstrapper.Create<SaasReplenishmentModule>();
 bootstrapper.Initialize();
 var ioc = bootstrapper.IocManager;
+using var uow = ioc.Resolve<IUnitOfWorkManager>().Begin();
 var bd = ioc.Resolve<IRepository<BdData, long>>();
 bd.Insert(new BdData { TenantId = 1, Name = "客户甲" });
 bd.Insert(new BdData { TenantId = 2, Name = "客户乙" });
 ioc.Resolve<IRepository<ParData, long>>().Insert(new ParData { TenantId = 1, Code = "A", Name = "已审核" });
 var order = new OrderDto { CustomerId = long.Parse(args[1]), StatusCode = args[2] };
-using (var uow = ioc.Resolve<IUnitOfWorkManager>().Begin())
 using (ioc.Resolve<IAbpSession>().Use(int.Parse(args[0]), null))
-{
     ioc.Resolve<ISaasReplenishService>().Replenish(order);
-    uow.Complete();
-}
+uow.Complete();
 Console.WriteLine($"客户: {order.CustomerName}\n状态: {order.StatusName}");
 
 /// <summary>

@@ -28,10 +28,13 @@ namespace Saas.Replenishment.Tests
         }
         public SaasReplenishServiceTests()
         {
-            var bd = Resolve<IRepository<BdData, long>>();
-            bd.Insert(new BdData { TenantId = 1, Name = "客户甲" });
-            bd.Insert(new BdData { TenantId = 2, Name = "客户乙" });
-            Resolve<IRepository<ParData, long>>().Insert(new ParData { TenantId = 1, Code = "A", Name = "已审核" });
+            WithUnitOfWork(() =>
+            {
+                var bd = Resolve<IRepository<BdData, long>>();
+                bd.Insert(new BdData { TenantId = 1, Name = "客户甲" });
+                bd.Insert(new BdData { TenantId = 2, Name = "客户乙" });
+                Resolve<IRepository<ParData, long>>().Insert(new ParData { TenantId = 1, Code = "A", Name = "已审核" });
+            });
         }
         private async Task<T> ReplenishAsync<T>(int? tenantId, T dto)
         {
