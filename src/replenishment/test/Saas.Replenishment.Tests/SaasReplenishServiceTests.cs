@@ -23,6 +23,8 @@ namespace Saas.Replenishment.Tests
         }
         class ProductDto : IReplenishBdAnyAll
         {
+            public long Id { get; set; }
+            public string Name { get; set; }
             public long ProductId { get; set; }
             public string ProductName { get; set; }
         }
@@ -57,8 +59,9 @@ namespace Saas.Replenishment.Tests
             order = await ReplenishAsync(2, new OrderDto { CustomerId = 1, StatusCode = "A" });
             Assert.Null(order.CustomerName);
             Assert.Null(order.StatusName);
-            var product = await ReplenishAsync(1, new ProductDto { ProductId = 1 });
+            var product = await ReplenishAsync(1, new ProductDto { Id = 1, ProductId = 1 });
             Assert.Equal("客户甲", product.ProductName);
+            Assert.Null(product.Name);
         }
     }
 }
