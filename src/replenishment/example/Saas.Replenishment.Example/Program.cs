@@ -17,6 +17,7 @@ bd.Insert(new BdData { TenantId = 1, Name = "客户甲" });
 bd.Insert(new BdData { TenantId = 2, Name = "客户乙" });
 ioc.Resolve<IRepository<ParData, long>>().Insert(new ParData { TenantId = 1, Code = "A", Name = "已审核" });
 var order = new OrderDto { CustomerId = long.Parse(args[1]), StatusCode = args[2] };
+// 补全服务按会话租户切换工作单元租户
 using (ioc.Resolve<IAbpSession>().Use(int.Parse(args[0]), null))
     ioc.Resolve<ISaasReplenishService>().Replenish(order);
 uow.Complete();
