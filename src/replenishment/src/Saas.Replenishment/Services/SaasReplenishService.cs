@@ -12,7 +12,7 @@ namespace Saas.Replenishment.Services
     /// </summary>
     public class SaasReplenishService : ISaasReplenishService, ITransientDependency
     {
-        #region Fileds
+        #region Fields
         /// <summary>
         /// 工作单元管理
         /// </summary>
